@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Level048Gun : MonoBehaviour {
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+
+	public void audioPlay(){
+		gameObject.GetComponent<AudioSource>().Play();
+	}
+}
