@@ -27,13 +27,13 @@ public class Level061Controller : MonoBehaviour {
 
 	public void starReset(){
 		if (step < 6) {
-			step = 0;
 			for (int i = 0; i < arrStar.Length; i++) {
 				TweenColor.Begin (arrStar [i], 0.0f, new Color (1f, 1f, 1f, 0.3f));
 				if (step != 0) {
 					errorAudio.Play ();
 				}
 			}
+			step = 0;
 		}
 	}
 	
