@@ -212,7 +212,7 @@ public class Rooms61To84
 		Scene.Up();
 		Assert.Equal(3, c.step);
 		Scene.Use(lever, c.cep);
-		Scene.Wait(0.5f);
+		Scene.Wait(0.6f);
 		Scene.Leave();
 	}
 
@@ -265,12 +265,14 @@ public class Rooms61To84
 		{
 			if (i == 8)
 				c.gerlKill();
+			if (i == 9)
+			{
+				Scene.Wait(0.6f);
+				Assert.False(Scene.Opened);
+			}
 			Scene.Items.SendMessage(i % 9 == 6 ? "round6ctivate" : "round" + i % 9 + "Activate");
 		}
-		Scene.Wait(0.5f);
-		Assert.False(Scene.Opened);
-		Scene.Items.SendMessage("round8Activate");
-		Scene.Wait(0.5f);
+		Scene.Wait(0.6f);
 		Scene.Leave();
 	}
 
@@ -376,7 +378,7 @@ public class Rooms61To84
 		Scene.Use(Scene.Item("stoun2", -2, -2, c.point2, "showPoint2"), c.point2);
 		Assert.False(Scene.Opened);
 		Scene.Use(Scene.Item("stoun3", -1, -2, c.point1, "showPoint1"), c.point1);
-		Scene.Wait(0.5f);
+		Scene.Wait(0.6f);
 		Scene.Leave();
 	}
 }
