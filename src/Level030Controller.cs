@@ -31,6 +31,8 @@ public class Level030Controller : MonoBehaviour {
 		{
 			if(value.Equals(password))
 				finish();
+			else
+				reset ();
 		}
 	}
 

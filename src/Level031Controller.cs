@@ -94,6 +94,8 @@ public class Level031Controller : MonoBehaviour {
 			if(value.Equals(password)){
 				showPoint();
 				finish();
+			}else {
+				reset ();
 			}
 		}
 	}
