@@ -19,7 +19,8 @@ namespace UnityEngine
 			unload();
 			Time.time = 0f;
 			Input.acceleration = Vector3.zero;
-			Input.touching = Input.wasTouching = false;
+			Input.fingers.Clear();
+			Input.lastFingers.Clear();
 			PlayerPrefs.values.Clear();
 			Application.loadedLevel = 0;
 		}
@@ -65,7 +66,7 @@ namespace UnityEngine
 				if (!due.target.gameObject.destroyed)
 					due.target.receive(due.method);
 			}
-			Input.wasTouching = Input.touching;
+			Input.lastFingers = new Dictionary<int, Vector2>(Input.fingers);
 			Time.time += StepTime;
 		}
 
@@ -75,14 +76,16 @@ namespace UnityEngine
 				Step();
 		}
 
-		// The one touch: held at a screen position, or let go.
-		public static void Touch(Vector2 screenPosition)
+		// A finger, the first one (which the mouse follows) unless another is named: held at a
+		// screen position, or let go.
+		public static void Touch(Vector2 screenPosition, int finger = 0)
 		{
-			Input.mousePosition = screenPosition;
-			Input.touching = true;
+			if (finger == 0)
+				Input.mousePosition = screenPosition;
+			Input.fingers[finger] = screenPosition;
 		}
 
-		public static void Release() { Input.touching = false; }
+		public static void Release(int finger = 0) { Input.fingers.Remove(finger); }
 
 		static (float due, MonoBehaviour target, string method) nextDue()
 		{
@@ -112,12 +115,39 @@ namespace UnityEngine
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static Vector3 mousePosition { get; internal set; }
 
-		internal static bool touching, wasTouching;
+		// The fingers on the screen by fingerId, now and at the last frame.
+		internal static Dictionary<int, Vector2> fingers = new Dictionary<int, Vector2>(), lastFingers = new Dictionary<int, Vector2>();
+		static bool touching { get { return fingers.ContainsKey(0); } }
+		static bool wasTouching { get { return lastFingers.ContainsKey(0); } }
 
-		// The one touch, as Unity hands a touch on to the mouse.
+		// The first finger, as Unity hands a touch on to the mouse.
 		public static bool GetMouseButtonDown(int button) { return touching && !wasTouching; }
 		public static bool GetMouseButton(int button) { return touching; }
 		public static bool GetMouseButtonUp(int button) { return !touching && wasTouching; }
+
+		// Every finger as a touch: it begins, moves or stays, and ends at the frame after it is let go.
+		public static int touchCount { get { return touches().Count; } }
+		public static Touch GetTouch(int index) { return touches()[index]; }
+
+		static List<Touch> touches()
+		{
+			return lastFingers.Keys.Union(fingers.Keys).Select(id => new Touch
+			{
+				fingerId = id,
+				position = fingers.TryGetValue(id, out Vector2 p) ? p : lastFingers[id],
+				phase = !lastFingers.TryGetValue(id, out Vector2 last) ? TouchPhase.Began
+					: !fingers.ContainsKey(id) ? TouchPhase.Ended : p != last ? TouchPhase.Moved : TouchPhase.Stationary
+			}).ToList();
+		}
+	}
+
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
+
+	public struct Touch
+	{
+		public int fingerId;
+		public Vector2 position;
+		public TouchPhase phase;
 	}
 
 	public static class Debug
