@@ -205,6 +205,45 @@ public class Rooms49To59
 	}
 
 	[Fact]
+	public void Room56EachPointUnderTheAimFallsToTheFireButtonPressedByASecondFinger()
+	{
+		Load(56);
+		var gun = Obj("pistol", 0, -3, Items);
+		gun.AddComponent<DragObject>();
+		var p = gun.AddComponent<PistolLevel056>();
+		p.aim = Obj("aim", 0, 2, gun);
+		p.aim.GetComponent<BoxCollider2D>().isTrigger = true;
+		p.fire = Obj("fire", 6, 0, Items);
+		var f = p.fire.AddComponent<ButtonFireLevel056>();
+		(f.pistol, f.body, f.aim, f.audioCoin) = (gun, Obj("body", -6, 0), p.aim.AddComponent<AimLevel056>(), Sound());
+		p.aim.SetActive(false);
+		p.fire.SetActive(false);
+		var points = new GameObject[12];
+		for (int i = 0; i < 12; i++)
+			(points[i] = Obj("point" + i, i % 4 * 2 - 3, i / 4 * 1.5f + 0.5f, Items)).AddComponent<PointLevel054>().p = new GameObject("coin");
+		void Fire()
+		{
+			Host.Touch(Camera.main.WorldToScreenPoint(p.fire.transform.position), 1);
+			Step();
+			Host.Release(1);
+			Step();
+		}
+		Hold(gun.transform.position);
+		Fire();
+		Assert.False(f.audioCoin.isPlaying);
+		foreach (var point in points)
+		{
+			Hold(point.transform.position - new Vector3(0, 2));
+			Fire();
+		}
+		Up();
+		Wait(0.5f);
+		Assert.DoesNotContain(points, o => o.activeSelf);
+		Wait(0.5f);
+		Leave();
+	}
+
+	[Fact]
 	public void Room57TheDeskSpringsBackAndTheKeyOpensTheLock()
 	{
 		Load(57);
