@@ -160,11 +160,13 @@ public class Rooms49To59
 		Wait(0.5f);
 		Use(Item("hook", -4, -3, rod, "showKruk"), rod);
 		Use(Item("float", -2, -3, rod, "showPoplavok"), rod);
+		// Let go at once at the water: too early for a bite.
 		Drag(rod, 1, -3);
 		Wait(5);
 		Assert.False(c.fish.activeSelf);
 		Hold(rod.transform.position);
 		Hold(new Vector3(1, -3));
+		// Held at the water till the float dips, then pulled up.
 		Vector3 start = c.poplavok.transform.localPosition;
 		for (int i = 0; i < 250 && c.poplavok.transform.localPosition == start; i++)
 			Step();
@@ -186,12 +188,14 @@ public class Rooms49To59
 		var h = hand.littleClockHand = Obj("hour", 0, 0, Items);
 		hand.arrClock = new[] { clock };
 		hand.minutesAngleRange = hand.hoursAngleRange = 2;
+		// The answer the scene sets: a quarter past twelve.
 		m.transform.rotation = Quaternion.Euler(0, 0, -90);
 		h.transform.rotation = Quaternion.Euler(0, 0, -7.5f);
 		Tap(clock);
 		// The go clip shows the hands.
 		m.SetActive(true);
 		h.SetActive(true);
+		// Turned round the centre: an eighth, wrong; then another eighth, right.
 		Hold(new Vector3(0, 0.4f));
 		Hold(new Vector3(0.3f, 0.3f));
 		Up();
