@@ -76,14 +76,8 @@ namespace UnityEngine
 				Step();
 		}
 
-		// A finger, the first one (which the mouse follows) unless another is named: held at a
-		// screen position, or let go.
-		public static void Touch(Vector2 screenPosition, int finger = 0)
-		{
-			if (finger == 0)
-				Input.mousePosition = screenPosition;
-			Input.fingers[finger] = screenPosition;
-		}
+		// A finger, the first one unless another is named: held at a screen position, or let go.
+		public static void Touch(Vector2 screenPosition, int finger = 0) { Input.fingers[finger] = screenPosition; }
 
 		public static void Release(int finger = 0) { Input.fingers.Remove(finger); }
 
@@ -113,17 +107,9 @@ namespace UnityEngine
 		// Set by the host: a tilt or a shake of the phone, in g.
 		public static Vector3 acceleration { get; set; }
 		public static bool multiTouchEnabled { get; set; } = true;
-		public static Vector3 mousePosition { get; internal set; }
 
 		// The fingers on the screen by fingerId, now and at the last frame.
 		internal static Dictionary<int, Vector2> fingers = new Dictionary<int, Vector2>(), lastFingers = new Dictionary<int, Vector2>();
-		static bool touching { get { return fingers.ContainsKey(0); } }
-		static bool wasTouching { get { return lastFingers.ContainsKey(0); } }
-
-		// The first finger, as Unity hands a touch on to the mouse.
-		public static bool GetMouseButtonDown(int button) { return touching && !wasTouching; }
-		public static bool GetMouseButton(int button) { return touching; }
-		public static bool GetMouseButtonUp(int button) { return !touching && wasTouching; }
 
 		// Every finger as a touch: it begins, moves or stays, and ends at the frame after it is let go.
 		public static int touchCount { get { return touches().Count; } }
