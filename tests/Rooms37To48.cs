@@ -17,14 +17,12 @@ public class Rooms37To48
 		return go;
 	}
 
-	static AudioSource Sound() => new GameObject("sound").AddComponent<AudioSource>();
-
 	[Fact]
 	public void Room37TheFallenTreeIsLoadedOnTheCar()
 	{
 		Scene.Load(37);
 		Level037Controller c = I.AddComponent<Level037Controller>();
-		c.sawAudio = c.hammerAudio = c.magicAudio = Sound();
+		c.sawAudio = c.hammerAudio = c.magicAudio = Scene.Sound();
 		c.tree1 = Scene.Obj("tree1", -3, 2, I);
 		c.tree2 = Off(Scene.Obj("tree2", -3, 2, I));
 		c.tree5 = Off(Scene.Obj("tree5", -3, 2, I));
@@ -104,7 +102,7 @@ public class Rooms37To48
 	{
 		Scene.Load(40);
 		Level040Controller c = I.AddComponent<Level040Controller>();
-		c.audioKnut = Sound();
+		c.audioKnut = Scene.Sound();
 		c.img1 = Scene.Obj("img1", -5, 3, I);
 		c.img2 = Off(Scene.Obj("img2", 5, 3, I));
 		c.b1 = Off(Scene.Obj("b1", 1, 1, I));
@@ -140,8 +138,8 @@ public class Rooms37To48
 		Scene.Obj("desk", -7, 3);
 		GameObject door = Scene.Obj("door", 5, 0, I);
 		Level041Controller c = door.AddComponent<Level041Controller>();
-		c.clickAudio = Sound();
-		c.errorAud = Sound();
+		c.clickAudio = Scene.Sound();
+		c.errorAud = Scene.Sound();
 		for (int i = 1; i <= 6; i++)
 			for (int j = 1; j <= 6; j++)
 				if (i != 6 || j != 4)
@@ -197,9 +195,9 @@ public class Rooms37To48
 		Scene.Load(43);
 		GameObject desk = Scene.Obj("desk", -6, 3);
 		GameObject button = Scene.Obj("button", 5, 3, I);
-		button.AddComponent<ButtonLevel043>().clickAudio = Sound();
+		button.AddComponent<ButtonLevel043>().clickAudio = Scene.Sound();
 		Level043Controller c = I.AddComponent<Level043Controller>();
-		c.errorAud = Sound();
+		c.errorAud = Scene.Sound();
 		c.arrObj = new GameObject[15];
 		for (int k = 0; k < 15; k++)
 		{
@@ -228,7 +226,7 @@ public class Rooms37To48
 	{
 		Scene.Load(44);
 		Level044Controller c = I.AddComponent<Level044Controller>();
-		c.eagleAudio = c.snakeAudio = Sound();
+		c.eagleAudio = c.snakeAudio = Scene.Sound();
 		c.cobra = Scene.Obj("cobra", 0, -3, I);
 		c.eagle = Scene.Obj("eagle", 3, 2, I);
 		c.top = Scene.Obj("top", 0, -1, I);
@@ -279,7 +277,7 @@ public class Rooms37To48
 		GameObject ball = Scene.Obj("ball", 0, 0, I);
 		ball.AddComponent<Rigidbody2D>();
 		BollLevel046 b = ball.AddComponent<BollLevel046>();
-		b.restartAudio = b.magicAudio = b.woterAudio = Sound();
+		b.restartAudio = b.magicAudio = b.woterAudio = Scene.Sound();
 		Scene.Tilt(-0.2f, 0);
 		Scene.Wait(1.2f);
 		Assert.Equal(hole.transform.position, ball.transform.position);
@@ -296,7 +294,7 @@ public class Rooms37To48
 		Scene.Load(47);
 		Level024Controller c = I.AddComponent<Level024Controller>();
 		c.password = "213";
-		c.errorAudio = Sound();
+		c.errorAudio = Scene.Sound();
 		GameObject[] bells = new GameObject[4];
 		for (int i = 1; i <= 3; i++)
 		{
@@ -321,7 +319,7 @@ public class Rooms37To48
 		l.hand1 = Scene.Obj("hand1", -1, 0, I);
 		l.hand2 = Scene.Obj("hand2", 1, 0, I);
 		l.cobra = Off(Scene.Obj("cobra", 2, -2, I));
-		l.cobraAudio = l.audioKnut = Sound();
+		l.cobraAudio = l.audioKnut = Scene.Sound();
 		Scene.Step();
 		l.hideMummy();
 		Scene.Wait(0.6f);

@@ -5,8 +5,6 @@ using static Scene;
 
 public class Rooms49To59
 {
-	static AudioSource Sound() => new GameObject("sound").AddComponent<AudioSource>();
-
 	[Fact]
 	public void Room49TheBrushesAreCutOnlyWithTheManDraggedAside()
 	{

@@ -41,6 +41,9 @@ static class Scene
 		return go;
 	}
 
+	// A sound of the room on an object of its own.
+	public static AudioSource Sound() => new GameObject("sound").AddComponent<AudioSource>();
+
 	public static void Step() => Host.Step();
 	public static void Wait(float seconds) => Host.Wait(seconds);
 
