@@ -26,6 +26,8 @@ public class Level050Controller : MonoBehaviour {
 		}else{
 			if(value.Length==password.Length&&value.Equals(password)){
 				finish ();
+			}else{
+				reset ();
 			}
 		}
 	}

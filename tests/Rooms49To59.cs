@@ -42,7 +42,8 @@ public class Rooms49To59
 		for (int i = 1; i < 4; i++)
 			(p[i] = Obj("point", 2 * i - 4, 0, Items)).AddComponent<Level050Point>().value = i + "";
 		Tap(p[3]);
-		Tap(p[2]);
+		Tap(p[1]);
+		Tap(p[3]);
 		Assert.True(c.errorAudio.isPlaying);
 		Tap(p[3]);
 		Tap(p[1]);
