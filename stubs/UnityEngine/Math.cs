@@ -140,8 +140,6 @@ namespace UnityEngine
 			float n = (float)Math.Sqrt(c.sqrMagnitude + w * w);
 			return n == 0f ? identity : new Quaternion(c.x / n, c.y / n, c.z / n, w / n);
 		}
-
-		public override string ToString() { return eulerAngles.ToString(); }
 	}
 
 	public struct Color
@@ -165,7 +163,6 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Abs(float f) { return Math.Abs(f); }
-		public static int Abs(int i) { return Math.Abs(i); }
 		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 	}
 
