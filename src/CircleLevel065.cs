@@ -26,6 +26,12 @@ public class CircleLevel065 : MonoBehaviour {
 		}
 	}
 
+	void OnTriggerExit2D(Collider2D col) {
+		if (col.gameObject == lastColideObj) {
+			nullLastColide ();
+		}
+	}
+
 	void OnTouchDown(Vector2 pos){
 		gameObject.transform.position = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y,gameObject.transform.localPosition.z-1);
 		posCurrentObj = new Vector3 (gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, startPos.z);

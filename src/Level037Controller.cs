@@ -27,7 +27,7 @@ public class Level037Controller : MonoBehaviour {
 	}
 
 	public void tree1SetAnim3(){
-		tree1.GetComponent<Animator> ().SetTrigger ("anim2");
+		tree1.GetComponent<Animator> ().SetTrigger ("anim3");
 	}
 
 	public void tree1SetAnim2Ax(){

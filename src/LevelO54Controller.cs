@@ -77,11 +77,11 @@ public class LevelO54Controller : MonoBehaviour {
 	}
 
 	void OnTouchUp(){
-		TweenPosition.Begin (gameObject, 0.1f, dragStartPos );
-
 		if(!isTouch){
 			return;
 		}
+
+		TweenPosition.Begin (gameObject, 0.1f, dragStartPos );
 	}
 
 	private bool isLimit() {

@@ -45,7 +45,7 @@ public class Lever075 : MonoBehaviour {
 	void OnTriggerExit2D(Collider2D other) 
 	{
 		if (other.gameObject.name == "round") {
-			sword.GetComponent<AudioSource>().Play();
+			sword.GetComponent<AudioSource>().Stop();
 		}
 
 	}

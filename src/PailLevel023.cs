@@ -86,9 +86,9 @@ public class PailLevel023 : MonoBehaviour
 
     void OnTouchUp()
     {
-        TweenPosition.Begin(gameObject, 0.2f, dragStartPos);
         if (!isTouch)
             return;
+        TweenPosition.Begin(gameObject, 0.2f, dragStartPos);
     }
 
     bool isLimit()

@@ -19,7 +19,7 @@ public class RoundDrag013 : MonoBehaviour {
 	}
 
 	private void OnTouchDown(Vector2 pos){
-
+		oldVector = pos;
 
 	}
 

@@ -51,18 +51,12 @@ public class RoundLevel052 : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col) {
 		if(col.gameObject.name == arrCell[0].name){
 			colide1 = true;
-		}else{
-			colide1 = false;
 		}
 		if(col.gameObject.name == arrCell[1].name){
 			colide2 = true;
-		}else{
-			colide2 = false;
 		}
 		if(col.gameObject.name == arrCell[2].name){
 			colide3 = true;
-		}else{
-			colide3 = false;
 		}
 	}
 

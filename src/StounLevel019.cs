@@ -50,6 +50,8 @@ public class StounLevel019 : MonoBehaviour {
 
 	void OnTouchUp(){
 
+		if(!isTouch) return;
+
 		if(gameObject.transform.position.x<-1)
 			controller.addGameObjInPosition(gameObject,1);
 
@@ -61,7 +63,5 @@ public class StounLevel019 : MonoBehaviour {
 
 		if(gameObject.transform.position.x >=0.7)
 			controller.addGameObjInPosition(gameObject,3);
-
-		if(!isTouch) return;
 	}
 }

@@ -36,7 +36,7 @@ public class WeightLevel082 : MonoBehaviour {
 		// to start. Example with needStep 3: three touches leave it 1.5 below start with isFinish
 		// set.
 		if (currentStep <= 8) {
-			TweenPosition.Begin (gameObject, 0.2f, new Vector3 (startPos.x, gameObject.transform.position.y - speed, startPos.z));
+			TweenPosition.Begin (gameObject, 0.2f, new Vector3 (startPos.x, startPos.y - speed * currentStep, startPos.z));
 		} else {
 			currentStep = 0;
 			TweenPosition.Begin (gameObject, 0.2f, new Vector3 (startPos.x, startPos.y, startPos.z));

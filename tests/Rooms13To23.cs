@@ -314,6 +314,12 @@ public class Rooms13To23
 		k.messages = new[] { "open" };
 		p.key.SetActive(false);
 		GameObject magnet = Scene.Item("magnetItem", -3, -3, p.magnet, "showMagnet");
+		// While it takes no touch, a drag and release leave it where it is.
+		p.isTouch = false;
+		Scene.Drag(pail, 0, -3);
+		Scene.Wait(0.3f);
+		Assert.Equal(new Vector3(0, 1, 0), pail.transform.position);
+		p.isTouch = true;
 		p.showPail();
 		Scene.Drag(pail, 0, -3);
 		Assert.True(p.audioWoter.isPlaying);

@@ -100,11 +100,15 @@ public class Rooms49To59
 		box.isTrigger = true;
 		for (int i = 2; i < 5; i++)
 			Obj("center" + i, -6, i);
+		// cell0 comes into the round while cell1 is in it: both turn with it.
+		Step();
+		c.arrCell[0].transform.position = new Vector3(1.5f, 0.3f, 0);
 		// Each touch, the rotate clip turns the round a quarter more.
 		for (int i = 1; i < 3; i++)
 		{
 			Assert.True(box.enabled);
-			Tap(round);
+			Hold(new Vector3(-1, 0));
+			Up();
 			round.transform.rotation = Quaternion.Euler(0, 0, 90 * i);
 			Wait(1.3f);
 		}
@@ -157,6 +161,12 @@ public class Rooms49To59
 		c.fish = Item("fish", -2, 2, bear, "OpenDoor");
 		c.fish.SetActive(false);
 		Wait(0.5f);
+		// While it takes no touch, a release leaves it where it is.
+		c.isTouch = false;
+		Tap(rod);
+		Wait(0.2f);
+		Assert.Equal(new Vector3(1, 0), rod.transform.position);
+		c.isTouch = true;
 		Use(Item("hook", -4, -3, rod, "showKruk"), rod);
 		Use(Item("float", -2, -3, rod, "showPoplavok"), rod);
 		// Let go at once at the water: too early for a bite.

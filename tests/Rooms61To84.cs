@@ -136,7 +136,8 @@ public class Rooms61To84
 			(c.arrObj[i] = o.AddComponent<CircleLevel065>()).number = n[i];
 		}
 		GameObject a = c.arrObj[7].gameObject;
-		Scene.Drag(a, 0, -3.5f);
+		// Passed over the circle beside it and let go far from any: it goes back, nothing swaps.
+		Scene.Drag(a, -3, -1.5f);
 		Assert.Equal(new Vector3(0, -1.5f, 0), a.transform.position);
 		Scene.Drag(a, 1.5f, -1.5f);
 		Scene.Wait(0.6f);
