@@ -20,7 +20,7 @@ public class Level024Controller : MonoBehaviour
     {
         value += s;
         checkPassword();
-        Debug.Log(value.ToString());
+        Debug.Log(value);
     }
 
     private void checkPassword()

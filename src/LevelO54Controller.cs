@@ -27,7 +27,7 @@ public class LevelO54Controller : MonoBehaviour {
 	private Vector3 poplavokStartLocalPos;
 	private bool isKlev;
 	void Awake(){
-		objectStartPos = (Vector2)transform.position;
+		objectStartPos = transform.position;
 		inventory = GameObject.Find ("Inventory").GetComponent<Inventory> ();
 		poplavokStartLocalPos = poplavok.transform.localPosition;
 		removePail ();
@@ -39,7 +39,7 @@ public class LevelO54Controller : MonoBehaviour {
 		}
 		audioRedy = true;
 		dragStartPos = gameObject.transform.position;
-		touchDragStartPos = dragStartPos - Camera.main.ScreenToWorldPoint((Vector3)pos);
+		touchDragStartPos = dragStartPos - Camera.main.ScreenToWorldPoint(pos);
 		isLimited = isLimit();
 	}
 
@@ -49,7 +49,7 @@ public class LevelO54Controller : MonoBehaviour {
 		}
 		if(GetComponent<Collider2D>().enabled) {
 			
-			Vector3 tempPos = Camera.main.ScreenToWorldPoint((Vector3)pos) + touchDragStartPos;
+			Vector3 tempPos = Camera.main.ScreenToWorldPoint(pos) + touchDragStartPos;
 			
 			if(isLimited) {
 				if (!lockX){
