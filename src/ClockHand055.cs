@@ -33,7 +33,7 @@ public class ClockHand055 : MonoBehaviour
 		requiredMinutesAngle = transform.localRotation;
 		
 		gameObject.SetActive (false);
-		littleClockHand.gameObject.SetActive (false);
+		littleClockHand.SetActive (false);
 		
 		transform.localRotation = Quaternion.Euler(Vector3.zero);
 		littleClockHand.transform.localRotation = Quaternion.Euler(Vector3.zero);

@@ -87,7 +87,7 @@ public class Level025Controller : MonoBehaviour
           TweenColor.Begin(fire, 0, new Color(1, 1, 1, 1));
           fire.transform.position = new Vector3(br.transform.position.x, br.transform.position.y, fire.transform.position.z);
           TweenColor.Begin(fire, 1, new Color(1, 1, 1, 0));
-          br.gameObject.GetComponent<BoxCollider2D>().enabled = false;
+          br.GetComponent<BoxCollider2D>().enabled = false;
           TweenColor.Begin(br, 1, new Color(1, 1, 1, 0));
           fire.GetComponent<AudioSource>().Play();
         if (f1 && f2 && f3 && f4)

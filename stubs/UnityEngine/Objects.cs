@@ -30,7 +30,6 @@ namespace UnityEngine
 		public int layer;
 		public bool activeSelf { get; private set; } = true;
 		public Transform transform { get; }
-		public GameObject gameObject { get { return this; } }
 
 		public GameObject(string name)
 		{
