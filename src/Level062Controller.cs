@@ -8,7 +8,7 @@ public class Level062Controller : MonoBehaviour {
 	private bool isOpenDoor;
 	// Use this for initialization
 	void Start () {
-		this.Liana1 = GameObject.Find ("l1");
+		Liana1 = GameObject.Find ("l1");
 		Liana2 = GameObject.Find ("l2");
 		Liana3 = GameObject.Find ("l3");
 

@@ -20,8 +20,8 @@ public class PailLevel016 : MonoBehaviour {
 
 		label.transform.position = new Vector3
 			(gameObject .transform.position.x,
-			 label.transform .transform.position.y,
-			 label.transform .transform.position.z);
+			 label.transform.position.y,
+			 label.transform.position.z);
 	}
 
 	void OnTouchDown(Vector2 pos)
