@@ -25,8 +25,7 @@ public class Level001Listener : MonoBehaviour
 			desk2.GetComponent<SpriteRenderer>().enabled = true;
 			desk2.GetComponent<BoxCollider2D>().enabled = true;
 		
-			GameObject inventory = GameObject.Find("Inventory").GetComponent<Inventory>().getActiveEntity();
-		    inventory.GetComponent<Entity>().remove();
+			GameObject.Find("Inventory").GetComponent<Inventory>().getActiveEntity().GetComponent<Entity>().remove();
 		}
 	}
 	

@@ -37,8 +37,7 @@ public class MessageLevel034 : MonoBehaviour {
 	
 	void OnTouchDrag(Vector2 pos)
 	{
-		Vector3 TouchPos = Camera.main.ScreenToWorldPoint (pos);
-		Vector3 newPos = TouchPos + touchDragStartPos;
+		Vector3 newPos = Camera.main.ScreenToWorldPoint (pos) + touchDragStartPos;
 		newPos = new Vector3 (newPos.x, newPos.y, (messageZ  - 1));
 		transform.position = newPos;
 		
