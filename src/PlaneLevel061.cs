@@ -7,18 +7,18 @@ public class PlaneLevel061 : MonoBehaviour {
 
 	private Vector3 startPos;
 	private float currentX;
-	private Rocket2Level061 rocket2_2;
+	private Rocket2Level061 rocket2Component;
 	// Use this for initialization
 	void Start () {
 		startPos = gameObject.transform.position;
-		rocket2_2 = rocket2.GetComponent<Rocket2Level061> ();
+		rocket2Component = rocket2.GetComponent<Rocket2Level061> ();
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		currentX = gameObject.transform.position.x;
 		if (currentX > -0.8f && currentX < 0.8f) {
-			rocket2_2.fire ();
+			rocket2Component.fire ();
 		}
 	}
 
